@@ -107,6 +107,7 @@ namespace valroria
             this.btnAnalysisDesignNSCP2015 = new DevExpress.XtraBars.BarButtonItem();
             this.btnSTAADBaseReactionExtractor = new DevExpress.XtraBars.BarButtonItem();
             this.btnBaseShearExtractor = new DevExpress.XtraBars.BarButtonItem();
+            this.btnCrackWidth = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabbedMdiManager1)).BeginInit();
@@ -189,9 +190,10 @@ namespace valroria
             this.btnSTAADColumnRebarExtractor,
             this.btnSTAADShearwallRebarExtractor,
             this.btnSTAADBaseReactionExtractor,
-            this.btnBaseShearExtractor});
+            this.btnBaseShearExtractor,
+            this.btnCrackWidth});
             resources.ApplyResources(this.ribbon, "ribbon");
-            this.ribbon.MaxItemId = 127;
+            this.ribbon.MaxItemId = 128;
             this.ribbon.Name = "ribbon";
             this.ribbon.OptionsMenuMinWidth = 385;
             this.ribbon.PageHeaderItemLinks.Add(this.btnHistory);
@@ -770,6 +772,7 @@ namespace valroria
             // ribbonPageGroup1
             // 
             this.ribbonPageGroup1.ItemLinks.Add(this.btnConBeamDesigner);
+            this.ribbonPageGroup1.ItemLinks.Add(this.btnCrackWidth);
             this.ribbonPageGroup1.Name = "ribbonPageGroup1";
             resources.ApplyResources(this.ribbonPageGroup1, "ribbonPageGroup1");
             // 
@@ -886,6 +889,13 @@ namespace valroria
             this.btnBaseShearExtractor.Id = 126;
             this.btnBaseShearExtractor.Name = "btnBaseShearExtractor";
             // 
+            // btnCrackWidth
+            // 
+            resources.ApplyResources(this.btnCrackWidth, "btnCrackWidth");
+            this.btnCrackWidth.Id = 127;
+            this.btnCrackWidth.Name = "btnCrackWidth";
+            this.btnCrackWidth.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnCrackWidth_ItemClick);
+            // 
             // frmDashboard
             // 
             this.Appearance.Options.UseFont = true;
@@ -997,5 +1007,6 @@ namespace valroria
         private DevExpress.XtraBars.BarButtonItem btnSTAADShearwallRebarExtractor;
         private DevExpress.XtraBars.BarButtonItem btnSTAADBaseReactionExtractor;
         private DevExpress.XtraBars.BarButtonItem btnBaseShearExtractor;
+        private DevExpress.XtraBars.BarButtonItem btnCrackWidth;
     }
 }

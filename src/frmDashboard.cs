@@ -2,13 +2,10 @@ using CrackWidthCalculator;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.ToastNotifications;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraTab;
 using ETABSv1;
 using System;
 using System.Collections.Generic;
@@ -644,11 +641,11 @@ namespace valroria
 
         private void btnRebarQtyCalculator_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var helpForm = IsActive(typeof(frmRebarQuantityCalculator_));
+            var helpForm = IsActive(typeof(frmReinforcementQuantityCalculator));
 
             if (helpForm == null)
             {
-                frmRebarQuantityCalculator_ frm = new frmRebarQuantityCalculator_();
+                frmReinforcementQuantityCalculator frm = new frmReinforcementQuantityCalculator();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -1056,11 +1053,11 @@ namespace valroria
 
         private void btnSTAADBaseReactionExtractor_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var helpForm = IsActive(typeof(frmSTAADExtractBaseReactionSummary));
+            var helpForm = IsActive(typeof(frmSTAADBaseReactionExtractor));
 
             if (helpForm == null)
             {
-                frmSTAADExtractBaseReactionSummary frm = new frmSTAADExtractBaseReactionSummary();
+                frmSTAADBaseReactionExtractor frm = new frmSTAADBaseReactionExtractor();
                 frm.MdiParent = this;
                 frm.Show();
             }
