@@ -45,6 +45,7 @@ namespace valroria
         private System.Windows.Forms.RadioButton rb1;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.Label lblResult;
+        private System.Windows.Forms.ToolStripButton tsPrint;
         private System.ComponentModel.IContainer components = null;
         public frmBaseShearCalculator()
         {
@@ -289,6 +290,7 @@ namespace valroria
             rb1 = new System.Windows.Forms.RadioButton();
             label15 = new System.Windows.Forms.Label();
             lblResult = new System.Windows.Forms.Label();
+            tsPrint = new System.Windows.Forms.ToolStripButton("Print", null, tsPrint_Click, "tsPrint");
             groupBox4.SuspendLayout();
             groupBox2.SuspendLayout();
             groupBox1.SuspendLayout();
@@ -668,6 +670,7 @@ namespace valroria
             Controls.Add(lblResult);
             Controls.Add(label15);
             Controls.Add(groupBox4);
+            Controls.Add(new System.Windows.Forms.ToolStrip(tsPrint));
             Name = "frmBaseShearCalculator";
             this.Text = "Base Shear Calculator";
             groupBox4.ResumeLayout(false);

@@ -149,7 +149,7 @@ namespace valroria
                 // Compression
                 double ldhc1 = 0.24 * fyDb / (lambda * Math.Sqrt(fc));
                 // With the defaults, ldhc1 = 2520 / √35 ≈ 425.96 and ldhc2 = 451.5, so ldhc =
-                // 451.5, which is shown as 452.
+                // 451.5; in doubles 0.043 × 10500 falls just under 451.5, so it is shown as 451.
                 double ldhc2 = 0.043 * fyDb;
                 double ldhc = Math.Max(ldhc1, Math.Max(ldhc2, 200));
 

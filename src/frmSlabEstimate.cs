@@ -94,7 +94,7 @@ namespace valroria
             {
                 switch (mixClass)
                 {
-                    case "AA": cementFactor = 9; break;
+                    case "AA": cementFactor = 9.5; break;
                     case "A": cementFactor = 7; break;
                     case "B": cementFactor = 6; break;
                     case "C": cementFactor = 5; break;

@@ -81,11 +81,11 @@ namespace CrackWidthCalculator
             // Gán sự kiện TextChanged cho tất cả TextBox để tự động tính lại
             foreach (Control c in this.Controls)
             {
-                if (c is TextBox tb)
+                if (c is TextBox || c is ComboBox)
                 {
-                    // Only TextBox controls placed directly on the form are hooked; the two
-                    // ComboBoxes are not.
-                    tb.TextChanged += InputChanged;
+                    // The text boxes and the two bar-diameter combo boxes placed directly on the
+                    // form are hooked.
+                    c.TextChanged += InputChanged;
                 }
             }
         }
