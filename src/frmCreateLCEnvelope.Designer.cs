@@ -156,6 +156,7 @@ namespace valroria
             this.MaximizeBox = false;
             this.Name = "frmCreateLCEnvelope";
             this.Text = "ETABS Load Combination\'s Envelope Creator";
+            this.Load += new System.EventHandler(this.EnvelopeLoadCombination_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();

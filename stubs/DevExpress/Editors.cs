@@ -145,7 +145,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class GroupControl : GroupBox { }
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 }
 
 namespace DevExpress.XtraEditors.Controls
