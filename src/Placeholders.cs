@@ -10,7 +10,4 @@ namespace valroria
     public class frmWallLoadsCalculator : DevExpress.XtraEditors.XtraForm { }
     public class frmSTAADNodeLabelExtractor : DevExpress.XtraEditors.XtraForm { }
     public class frmIntermediateHeightCalculator : DevExpress.XtraEditors.XtraForm { }
-    public class frmConcreteProportion : DevExpress.XtraEditors.XtraForm { }
-    public class frmConcreteBeam : DevExpress.XtraEditors.XtraForm { }
-    public class frmColumnEstimate : DevExpress.XtraEditors.XtraForm { }
 }

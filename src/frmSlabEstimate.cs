@@ -37,6 +37,16 @@ namespace valroria
             cmbMixtureClassSlab.SelectedItem = "A"; // default to Class A
         }
 
+        /// <summary>The same estimate for another element: its title and the names of its sizes.</summary>
+        protected frmSlabEstimate(string element, string lengthName) : this()
+        {
+            Text = $"Concrete {element} Estimator";
+            label1.Text = $"CONCRETE {element.ToUpperInvariant()} ESTIMATE";
+            labelControl7.Text = $"Width of {element.ToLowerInvariant()}, b =";
+            labelControl5.Text = $"Depth of {element.ToLowerInvariant()}, h =";
+            labelControl1.Text = $"{lengthName} of {element.ToLowerInvariant()}, L =";
+        }
+
         private void InitEvents()
         {
             txtWidthSlab.TextChanged += (s, e) => UpdateResult();
@@ -73,6 +83,18 @@ namespace valroria
 
             string mixClass = cmbMixtureClassSlab.SelectedItem?.ToString();
 
+            lblResultSlab.Text =
+      $"Volume of concrete, Vc = b * h * L\n" +
+      $"Volume of concrete, Vc = {b:0.00}*{t:0.00}*{L:0.00} = {volume:0.000} m³\n" +
+      Mixture(volume, mixClass, rb40kgSlab.Checked);
+        }
+
+        /// <summary>
+        /// Cement bags, sand and gravel for a concrete volume, from the per-class factors of the
+        /// cited table. The beam, column and proportion tools share it.
+        /// </summary>
+        internal static string Mixture(double volume, string mixClass, bool bags40kg)
+        {
             // Default (in case nothing selected)
             double cementFactor = 0;
             double sandFactor = 0.5;
@@ -80,7 +102,7 @@ namespace valroria
 
             // The cement factor is bags per m³, so the same class needs fewer bags when they are
             // larger. A null or unlisted class leaves it at 0, giving zero bags.
-            if (rb40kgSlab.Checked)
+            if (bags40kg)
             {
                 switch (mixClass)
                 {
@@ -90,7 +112,7 @@ namespace valroria
                     case "C": cementFactor = 6; break;
                 }
             }
-            else if (rb50kgSlab.Checked)
+            else
             {
                 switch (mixClass)
                 {
@@ -106,12 +128,9 @@ namespace valroria
             double sandVol = sandFactor * volume;
             double gravelVol = gravelFactor * volume;
 
-            // Any state other than the 40kg button checked is labelled 50kg.
-            string cementType = rb40kgSlab.Checked ? "40kg" : "50kg";
+            string cementType = bags40kg ? "40kg" : "50kg";
 
-            lblResultSlab.Text =
-      $"Volume of concrete, Vc = b * h * L\n" +
-      $"Volume of concrete, Vc = {b:0.00}*{t:0.00}*{L:0.00} = {volume:0.000} m³\n" +
+            return
       $"Cement: {cementFactor}*Vc = {cementFactor}*({volume:0.000}) = {cementVol:0.000} bags ({cementType})\n" +
       $"Sand: {sandFactor}*Vc = {sandFactor}*({volume:0.000}) = {sandVol:0.000} m³\n" +
       $"Gravel: {gravelFactor}*Vc = {gravelFactor}*({volume:0.000}) = {gravelVol:0.000} m³";
