@@ -13,7 +13,7 @@ namespace valroria
     /// </summary>
     public abstract class frmCalculatorBase : XtraForm
     {
-        private const int Left0 = 30, InputLeft = 230, Spacing = 35;
+        private const int Left0 = 30, InputLeft = 270, Spacing = 35;
         private readonly Font regularFont = new Font("Segoe UI", 9F);
         private readonly MemoEdit memoResults;
         private int top = 30;
@@ -22,7 +22,7 @@ namespace valroria
         {
             Text = title;
             StartPosition = FormStartPosition.CenterScreen;
-            memoResults = new MemoEdit { Size = new Size(560, memoHeight), Properties = { ReadOnly = true }, Font = regularFont };
+            memoResults = new MemoEdit { Size = new Size(600, memoHeight), Properties = { ReadOnly = true }, Font = regularFont };
         }
 
         /// <summary>Computes the results from the inputs; a FormatException shows the invalid-input message.</summary>
@@ -52,7 +52,7 @@ namespace valroria
         {
             memoResults.Location = new Point(Left0, top + 10);
             Controls.Add(memoResults);
-            ClientSize = new Size(620, memoResults.Bottom + 20);
+            ClientSize = new Size(660, memoResults.Bottom + 20);
             Recalculate();
         }
 
