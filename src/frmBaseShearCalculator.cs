@@ -370,7 +370,7 @@ namespace valroria
             label8.Name = "label8";
             label8.Size = new System.Drawing.Size(157, 20);
             label8.TabIndex = 66;
-            label8.Text = "Height of the building, Hn =";
+            label8.Text = "Seismic dead load, W =";
             label8.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // txtHn
