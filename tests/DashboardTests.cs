@@ -38,6 +38,14 @@ namespace valroria.Tests
                 Assert.Contains("Level: 0 | PC ID: ", status);
                 Assert.Contains(status, c => System.Text.RegularExpressions.Regex.IsMatch(c ?? "", @"^\d\d:\d\d:\d\d$"));
                 Assert.Equal(statusBar.ItemLinks.Count, statusBar.Items.Count);
+
+                Ui.Field<BarButtonItem>(dashboard, "btnConBeamDesigner").PerformClick();
+                Assert.Empty(dashboard.MdiChildren);
+                var history = Ui.Field<BarStaticItem>(dashboard, "btnHistory");
+                Assert.Equal("Update History", history.Caption);
+                history.PerformClick();
+                history.PerformClick();
+                Assert.IsType<frmHistory>(Assert.Single(dashboard.MdiChildren));
                 dashboard.Dispose();
             });
         }

@@ -16,10 +16,9 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public ItemClickEventArgs(BarItem item) { Item = item; }
 
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     public enum BarItemLinkAlignment { Default, Left, Right }
@@ -101,7 +100,7 @@ namespace DevExpress.XtraBars
         /// <summary>Raises ItemClick, as a click on any of its links does; a disabled item ignores it.</summary>
         public void PerformClick()
         {
-            if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this, null));
+            if (Enabled) ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         internal Button CreateButton()
