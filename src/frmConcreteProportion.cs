@@ -22,12 +22,12 @@ namespace valroria
             Size = new Size(560, 360);
             Font regularFont = new Font("Tahoma", 11.25F);
 
-            txtVolume = new TextBox { Location = new Point(240, 30), Width = 90, Text = "1.00", Font = regularFont };
-            cmbMixtureClass = new ComboBoxEdit { Location = new Point(240, 68), Width = 90, Font = regularFont };
+            txtVolume = new TextBox { Location = new Point(265, 30), Width = 90, Text = "1.00", Font = regularFont };
+            cmbMixtureClass = new ComboBoxEdit { Location = new Point(265, 68), Width = 90, Font = regularFont };
             cmbMixtureClass.Properties.Items.AddRange(new object[] { "AA", "A", "B", "C" });
             cmbMixtureClass.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            rb40kg = new RadioButton { Location = new Point(240, 106), Text = "40kg cement", Checked = true, AutoSize = true, Font = regularFont };
-            rb50kg = new RadioButton { Location = new Point(240, 134), Text = "50kg cement", AutoSize = true, Font = regularFont };
+            rb40kg = new RadioButton { Location = new Point(265, 106), Text = "40kg cement", Checked = true, AutoSize = true, Font = regularFont };
+            rb50kg = new RadioButton { Location = new Point(265, 134), Text = "50kg cement", AutoSize = true, Font = regularFont };
             lblResult = new LabelControl { Location = new Point(30, 180), Font = regularFont };
 
             Controls.AddRange(new Control[]
