@@ -245,18 +245,19 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPageGroupCollection : List<RibbonPageGroup>
+    /// <summary>Pages of a ribbon or groups of a page; the owner shows each one added.</summary>
+    public class RibbonCollection<T> : List<T>
     {
-        private readonly Control host;
+        private readonly Action<T> show;
 
-        internal RibbonPageGroupCollection(Control host) { this.host = host; }
+        internal RibbonCollection(Action<T> show) { this.show = show; }
 
-        public new void AddRange(IEnumerable<RibbonPageGroup> groups)
+        public new void AddRange(IEnumerable<T> items)
         {
-            foreach (RibbonPageGroup group in groups)
+            foreach (T item in items)
             {
-                Add(group);
-                host.Controls.Add(group.Box);
+                Add(item);
+                show(item);
             }
         }
     }
@@ -270,33 +271,17 @@ namespace DevExpress.XtraBars.Ribbon
         {
             var row = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
             Tab.Controls.Add(row);
-            Groups = new RibbonPageGroupCollection(row);
+            Groups = new RibbonCollection<RibbonPageGroup>(group => row.Controls.Add(group.Box));
         }
 
         public string Name { get; set; }
         public RibbonImageOptions ImageOptions { get; } = new RibbonImageOptions();
-        public RibbonPageGroupCollection Groups { get; }
+        public RibbonCollection<RibbonPageGroup> Groups { get; }
 
         public string Text
         {
             get => Tab.Text;
             set => Tab.Text = value;
-        }
-    }
-
-    public class RibbonPageCollection : List<RibbonPage>
-    {
-        private readonly TabControl tabs;
-
-        internal RibbonPageCollection(TabControl tabs) { this.tabs = tabs; }
-
-        public new void AddRange(IEnumerable<RibbonPage> pages)
-        {
-            foreach (RibbonPage page in pages)
-            {
-                Add(page);
-                tabs.TabPages.Add(page.Tab);
-            }
         }
     }
 
@@ -315,7 +300,7 @@ namespace DevExpress.XtraBars.Ribbon
             Height = 185;
             Controls.Add(tabs);
             Controls.Add(header);
-            Pages = new RibbonPageCollection(tabs);
+            Pages = new RibbonCollection<RibbonPage>(page => tabs.TabPages.Add(page.Tab));
             PageHeaderItemLinks = new BarItemLinkCollection((item, beginGroup) => header.Items.Add(item.CreateStripItem()));
             ExpandCollapseItem.Visibility = BarItemVisibility.Never;
         }
@@ -323,7 +308,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
         public EmptyAreaImageOptions EmptyAreaImageOptions { get; } = new EmptyAreaImageOptions();
         public BarItems Items { get; } = new BarItems();
-        public RibbonPageCollection Pages { get; }
+        public RibbonCollection<RibbonPage> Pages { get; }
         public BarItemLinkCollection PageHeaderItemLinks { get; }
         public RibbonStatusBar StatusBar { get; set; }
         public int MaxItemId { get; set; }
