@@ -180,8 +180,12 @@ namespace valroria
                     WordWrap = true
                 }
             };
-            // The Fill memo takes whatever area the left panel and the top chart leave.
+            // The Fill memo takes whatever area the left panel and the top chart leave. Windows Forms
+            // docks from the back of the z-order to the front, so the panel goes to the back and the
+            // memo to the front; the order of adding, and so the tab order, stays as it is.
             this.Controls.Add(memoSummary);
+            inputPanel.SendToBack();
+            memoSummary.BringToFront();
         }
 
         private DevExpress.XtraEditors.LabelControl CreateLabel(string text, int x, int y)

@@ -26,6 +26,12 @@ namespace valroria.Tests
             {
                 using (var form = Open(new frmReinforcementQuantityCalculator()))
                 {
+                    var update = Ui.Field<SimpleButton>(form, "btnUpdate");
+                    Assert.True(update.Parent.ClientRectangle.Contains(update.Bounds), "the button lies inside its panel");
+                    Rectangle memoBounds = Ui.Field<MemoEdit>(form, "memoSummary").Bounds;
+                    Assert.False(memoBounds.IntersectsWith(Ui.Field<ChartControl>(form, "chart").Bounds));
+                    Assert.False(memoBounds.IntersectsWith(update.Parent.Bounds));
+
                     Ui.Field<TextEdit>(form, "txtWidth").Text = "500";
                     Ui.Field<TextEdit>(form, "txtHeight").Text = "500";
                     Ui.Field<TextEdit>(form, "txtBarDia").Text = "20";
