@@ -670,7 +670,7 @@ namespace valroria
             Controls.Add(lblResult);
             Controls.Add(label15);
             Controls.Add(groupBox4);
-            Controls.Add(new System.Windows.Forms.ToolStrip(tsPrint));
+            Controls.Add(new System.Windows.Forms.ToolStrip { Items = { tsPrint } });
             Name = "frmBaseShearCalculator";
             this.Text = "Base Shear Calculator";
             groupBox4.ResumeLayout(false);

@@ -170,8 +170,10 @@ namespace valroria.Tests
                     Assert.Contains("Vt = min(max(V, max(Vmin1, Vmin2)), Vmax) = 2065.82 kN", result);
                     Assert.Contains("Ft = 0.07 * 1.093 * 2065.82 = 158.12 kN", result);
 
-                    var dialogs = Ui.Dialogs(() => Ui.Field<ToolStripButton>(form, "tsPrint").PerformClick());
-                    Assert.Single(dialogs);
+                    var print = Ui.Field<ToolStripButton>(form, "tsPrint");
+                    Assert.Contains(print, print.Owner.Items.Cast<ToolStripItem>());
+                    Assert.False(print.Size.IsEmpty, "the Print button is drawn");
+                    Assert.Single(Ui.Dialogs(print.PerformClick));
                 }
             });
         }
