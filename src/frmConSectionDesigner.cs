@@ -81,9 +81,10 @@ namespace valroria
             if (detailed)
             {
                 double rhoW = As / bd;
-                double vudMu = vu * 1000 * d / (mu * 1e6);
+                double vudMu = Math.Min(vu * 1000 * d / (mu * 1e6), 1.0);
                 double vcMax = 0.29 * Lambda * sqrtFc * bd / 1000;
                 vc = Math.Min((0.16 * Lambda * sqrtFc + 17 * rhoW * vudMu) * bd / 1000, vcMax);
+                text.AppendLine($"  Vu·d/Mu = min({vu}×10³ × {d:0.#}/({mu}×10⁶), 1.0) = {vudMu:0.000}");
                 text.AppendLine($"  Vc = (0.16λ√f'c + 17ρw·Vu·d/Mu)·b·d = (0.16 × {Lambda} × √{fc} + 17 × {rhoW:0.00000} × {vudMu:0.000}) × {b} × {d:0.#} ≤ {vcMax:0.00} kN");
             }
             else
@@ -113,15 +114,19 @@ namespace valroria
             }
 
             double s;
+            double sAvMin = av * fyt / Math.Max(0.062 * sqrtFc * b, 0.35 * b);
             if (vs <= 0)
             {
-                s = av * fyt / Math.Max(0.062 * sqrtFc * b, 0.35 * b);
+                s = sAvMin;
                 text.AppendLine($"  Vs ≤ 0: minimum stirrups, s = Av·fyt/max(0.062√f'c·b, 0.35·b) = {s:0.0} mm");
             }
             else
             {
                 s = av * fyt * d / (vs * 1000);
                 text.AppendLine($"  s = Av·fyt·d/Vs = {av:0.0} × {fyt} × {d:0.#}/({vs:0.00}×10³) = {s:0.0} mm");
+                // Vu > φVc here, so minimum shear reinforcement (Vu > 0.5φVc) caps the spacing too.
+                text.AppendLine($"  Av,min: s ≤ Av·fyt/max(0.062√f'c·b, 0.35·b) = {sAvMin:0.0} mm");
+                s = Math.Min(s, sAvMin);
             }
             s = Math.Min(s, sMax);
             return text.Append($"  Use Ø{ds} stirrups, {legs} legs @ {Math.Floor(s)} mm").ToString();

@@ -67,7 +67,19 @@ namespace valroria.Tests
                 Assert.Contains("Vc = 117.53 kN", results());
                 Assert.Contains("≤ 202.56 kN", results());
 
+                input("txtMu").Text = "60";
+                input("txtVu").Text = "300";
+                Assert.Contains("Vu·d/Mu = min(300×10³ × 440/(60×10⁶), 1.0) = 1.000", results());
+                Assert.Contains("Vc = 119.24 kN", results());
+
                 method.SelectedItem = "Simplified";
+                input("txtMu").Text = "150";
+                input("txtB").Text = "600";
+                input("txtVu").Text = "186";
+                Assert.Contains("Av,min: s ≤ Av·fyt/max(0.062√f'c·b, 0.35·b) = 205.7 mm", results());
+                Assert.EndsWith("Use Ø10 stirrups, 2 legs @ 205 mm", results());
+
+                input("txtB").Text = "300";
                 input("txtVu").Text = "400";
                 input("txtLegs").Text = "4";
                 input("txtStirrupDia").Text = "12";
