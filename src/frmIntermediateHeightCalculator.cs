@@ -33,7 +33,8 @@ namespace valroria
             }
             levels = levels.Distinct().OrderBy(y => y).ToList();
             for (int i = 0; i < levels.Count; i++)
-                results.Rows.Add(i + 1, levels[i], i == 0 ? 0 : levels[i] - levels[i - 1], levels[i] - levels[0]);
+                results.Rows.Add(i + 1, levels[i], i == 0 ? 0 : Math.Round(levels[i] - levels[i - 1], 6),
+                                 Math.Round(levels[i] - levels[0], 6));
         }
     }
 }

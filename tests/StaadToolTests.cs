@@ -65,13 +65,17 @@ namespace valroria.Tests
         [Fact]
         public void IntermediateHeightsFromSelectedNodeLevels()
         {
-            Read(new frmIntermediateHeightCalculator(), Model(), (click, rows) =>
+            var staad = Model();
+            staad.Nodes[12] = (0, 9.1, 0);
+            staad.Nodes[9] = (6, 6.4, 0);
+            Read(new frmIntermediateHeightCalculator(), staad, (click, rows) =>
             {
                 Assert.Empty(click());
-                Assert.Equal(3, rows.Rows.Count);
+                Assert.Equal(4, rows.Rows.Count);
                 Assert.Equal(new object[] { 1, 0.0, 0.0, 0.0 }, rows.Rows[0].ItemArray);
                 Assert.Equal(new object[] { 2, 3.5, 3.5, 3.5 }, rows.Rows[1].ItemArray);
-                Assert.Equal(new object[] { 3, 6.5, 3.0, 6.5 }, rows.Rows[2].ItemArray);
+                Assert.Equal(new object[] { 3, 6.4, 2.9, 6.4 }, rows.Rows[2].ItemArray);
+                Assert.Equal(new object[] { 4, 9.1, 2.7, 9.1 }, rows.Rows[3].ItemArray);
             });
         }
 
