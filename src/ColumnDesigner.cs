@@ -77,7 +77,7 @@ namespace valroria
       double bWidth = axis == Axis.X ? Section.Width : Section.Height;
       double depth = axis == Axis.X ? Section.Height : Section.Width;
       double beta = Beta1();
-      double a = beta * c;
+      double a = Math.Min(beta * c, depth); // the block ends at the far face
       double sectionCenter = depth / 2.0;
       double a_from_center = sectionCenter - a / 2.0;
 

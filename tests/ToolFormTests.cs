@@ -44,6 +44,9 @@ namespace valroria.Tests
                     var chart = Ui.Field<ChartControl>(form, "chart");
                     Assert.Equal(2, chart.Series.Count);
                     Assert.All(chart.Series, s => Assert.Equal(30, s.Points.Count));
+                    // The compression block ends at the far face: no point passes 0.65 × (0.85 fc' Ag + fy Ast).
+                    double squash = 0.65 * (0.85 * 30 * 500 * 500 + 500 * 5026.5) / 1000;
+                    Assert.All(chart.Series, s => Assert.All(s.Points, p => Assert.True((double)p.Argument <= squash)));
 
                     Ui.Field<TextEdit>(form, "txtMux").Text = "2000";
                     Ui.Field<SimpleButton>(form, "btnUpdate").PerformClick();
