@@ -219,6 +219,7 @@ namespace valroria
         {
             // 1) Build ColumnSection from inputs
             ColumnSection sec;
+            double Pu, Mux, Muy;
             try
             {
                 // Any unparsable text, or a failure in the ColumnDesigner constructor, returns
@@ -234,6 +235,10 @@ namespace valroria
                     BarsX = (int)spinBarsX.Value,
                     BarsY = (int)spinBarsY.Value
                 };
+                // 4) Read load
+                Pu = Convert.ToDouble(txtPu.Text);
+                Mux = Convert.ToDouble(txtMux.Text);
+                Muy = Convert.ToDouble(txtMuy.Text);
 
                 designer = new ColumnDesigner(sec);
             }
@@ -259,11 +264,6 @@ namespace valroria
             foreach (var (axialY, momentY) in ptsY)
                 sY.Points.Add(new SeriesPoint(axialY, new double[] { momentY }));
             chart.Series.Add(sY);
-
-            // 4) Read load
-            double Pu = Convert.ToDouble(txtPu.Text);
-            double Mux = Convert.ToDouble(txtMux.Text);
-            double Muy = Convert.ToDouble(txtMuy.Text);
 
             // 5) Perform biaxial check via Bresler
             double ratio = designer.BiaxialInteractionCheck(Pu, Mux, Muy, alpha: 1.5);

@@ -50,7 +50,16 @@ namespace valroria.Tests
 
                     Ui.Field<TextEdit>(form, "txtMux").Text = "2000";
                     Ui.Field<SimpleButton>(form, "btnUpdate").PerformClick();
-                    Assert.Contains("→ Inadequate (NG)", Ui.Field<MemoEdit>(form, "memoSummary").Text);
+                    string inadequate = Ui.Field<MemoEdit>(form, "memoSummary").Text;
+                    Assert.Contains("→ Inadequate (NG)", inadequate);
+
+                    // A load that does not parse leaves the chart and the summary as they were.
+                    var series = chart.Series.ToList();
+                    Ui.Field<TextEdit>(form, "txtWidth").Text = "600";
+                    Ui.Field<TextEdit>(form, "txtPu").Text = "";
+                    Ui.Field<SimpleButton>(form, "btnUpdate").PerformClick();
+                    Assert.Equal(inadequate, Ui.Field<MemoEdit>(form, "memoSummary").Text);
+                    Assert.Equal(series, chart.Series);
                 }
             });
         }
