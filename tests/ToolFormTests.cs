@@ -197,15 +197,19 @@ namespace valroria.Tests
             {
                 using (var form = Open(new frmCrackWidth()))
                 {
-                    Assert.Equal("0.566 mm", Ui.Field<Label>(form, "lblWrck").Text);
-                    Assert.StartsWith("✗ NOT OK", Ui.Field<Label>(form, "lblWrckLimit").Text);
-                    Assert.StartsWith("Cracks will occur: Ma = 125 > Mcr = 7.07", Ui.Field<Label>(form, "lblCrackCheck").Text);
+                    // Icr counts the transformed tension steel, and Mcr = fr·Ig/yt of the gross section.
+                    Assert.Equal("0.266 mm", Ui.Field<Label>(form, "lblWrck").Text);
+                    Assert.StartsWith("✓ OK", Ui.Field<Label>(form, "lblWrckLimit").Text);
+                    Assert.StartsWith("Cracks will occur: Ma = 125 > Mcr = 24.45", Ui.Field<Label>(form, "lblCrackCheck").Text);
 
                     Ui.Field<ComboBox>(form, "txtDt").Text = "20";
-                    Assert.Equal("1.025 mm", Ui.Field<Label>(form, "lblWrck").Text);
+                    Assert.Equal("0.220 mm", Ui.Field<Label>(form, "lblWrck").Text);
 
-                    Ui.Field<TextBox>(form, "txtMa").Text = "1";
-                    Assert.StartsWith("✓ OK", Ui.Field<Label>(form, "lblWrckLimit").Text);
+                    Ui.Field<TextBox>(form, "txtMa").Text = "250";
+                    Assert.StartsWith("✗ NOT OK", Ui.Field<Label>(form, "lblWrckLimit").Text);
+
+                    Ui.Field<TextBox>(form, "txtMa").Text = "20";
+                    Assert.StartsWith("No cracks: Ma = 20 < Mcr = 24.45", Ui.Field<Label>(form, "lblCrackCheck").Text);
                 }
             });
         }

@@ -162,13 +162,13 @@ namespace CrackWidthCalculator
                 double y = (Ct * D + H * r * (Cc + D)) / (1 + r) / B;
 
                 // Mô-men quán tính sau nứt (Icr)
-                double Icr = (B * Math.Pow(y, 3) / 3) + (n - 1) * Asc * Math.Pow(y - Cc, 2);
+                double Icr = (B * Math.Pow(y, 3) / 3) + (n - 1) * Asc * Math.Pow(y - Cc, 2) + n * Ast * Math.Pow(D - y, 2);
 
                 // Ứng suất nứt theo ACI
                 double fr = 0.62 * Math.Sqrt(fc);
 
                 // Mô-men nứt (Mcr) theo ACI
-                double Mcr = fr * Icr / y / 1e6; // Đổi sang kN-m
+                double Mcr = fr * (B * Math.Pow(H, 3) / 12) / (H / 2) / 1e6; // Đổi sang kN-m
 
                 // Kiểm tra có xuất hiện vết nứt hay không
                 string crackCheck = Ma > Mcr ? $"Cracks will occur: Ma = {Ma} > Mcr = {Mcr:F2}" : $"No cracks: Ma = {Ma} < Mcr = {Mcr:F2}";
