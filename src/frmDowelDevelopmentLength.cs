@@ -154,13 +154,13 @@ namespace valroria
                 double ldhc = Math.Max(ldhc1, Math.Max(ldhc2, 200));
 
                 // Tension - Straight Bar
-                double ldht = fyDb / (1.7 * Math.Sqrt(fc));
+                double ldht = fyDb / (1.7 * lambda * Math.Sqrt(fc));
                 // With the defaults, 10500 / (1.7 × √35) ≈ 1044.0, which is above the 300 mm
-                // floor. λ is used only in the compression term.
+                // floor.
                 ldht = Math.Max(ldht, 300);
 
                 // 90-deg Hook
-                double ldh90 = Math.Max(0.24 * fyDb / Math.Sqrt(fc), 8 * db);
+                double ldh90 = Math.Max(0.24 * fyDb / (lambda * Math.Sqrt(fc)), 8 * db);
 
                 // With the defaults, ldh90 = max(425.96, 200) = 425.96, and bend90 = 6 × 25 = 150.
                 double bend90 = 6 * db;

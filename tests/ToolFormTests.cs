@@ -134,6 +134,10 @@ namespace valroria.Tests
                     Assert.Equal("ldhc (Compression): 451 mm\r\nldht (Tension - Straight): 1044 mm\r\n" +
                                  "ldh90 (90° Hook): 425.96 mm\r\nbend90: 150 mm\r\nlext: 300 mm", memo.Text);
 
+                    Ui.Field<TextEdit>(form, "txtLambda").Text = "0.75";
+                    Assert.Equal("ldhc (Compression): 568 mm\r\nldht (Tension - Straight): 1392 mm\r\n" +
+                                 "ldh90 (90° Hook): 567.94 mm\r\nbend90: 150 mm\r\nlext: 300 mm", memo.Text);
+
                     Ui.Field<TextEdit>(form, "txtFc").Text = "";
                     Assert.Equal("Invalid input. Please check your entries.", memo.Text);
                 }
