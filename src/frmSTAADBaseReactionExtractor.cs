@@ -214,7 +214,8 @@ namespace valroria
             if (list.Count == 0)
             {
                 // Runs only when the primary-case route produced nothing. Load cases of type 0 are
-                // treated as primary. An exception partway through keeps the cases already added.
+                // treated as primary. An exception partway through keeps the cases already added;
+                // one before any case was found goes to the caller, which allows manual typing.
                 try
                 {
                     int total = (int)_osOutput.GetLoadCaseCount();
@@ -225,7 +226,7 @@ namespace valroria
                         if (lcType == 0) list.Add(lcNum);
                     }
                 }
-                catch { /* give up; will allow manual typing */ }
+                catch { if (list.Count == 0) throw; }
             }
 
             // Unique + sort
@@ -296,12 +297,12 @@ namespace valroria
                 if (count > 0)
                 {
                     // Only positive IDs are kept. An index beyond arr's length throws to the outer
-                    // catch, leaving ids empty, so the Selection route below is then tried.
+                    // catch, which empties ids, so the Selection route below is then tried.
                     for (int i = 0; i < count; i++)
                         if (arr[i] > 0) ids.Add(arr[i]);
                 }
             }
-            catch { }
+            catch { ids.Clear(); }
 
             // Fallback: Some builds expose Selection accessors
             if (ids.Count == 0)

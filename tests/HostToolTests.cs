@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using ETABSv1;
 using OpenSTAAD;
@@ -65,17 +66,21 @@ namespace valroria.Tests
                     Assert.Equal(new[] { "Connect to STAAD first." }, Ui.Dialogs(Button("btnExtract").PerformClick));
 
                     var staad = new StaadModel();
+                    Ui.SetField(form, "_os", staad);
+                    Ui.SetField(form, "_osGeometry", staad.Geometry);
+                    Ui.SetField(form, "_osOutput", staad.Output);
+                    var cases = Ui.Field<ComboBoxEdit>(form, "cboLoadCase");
+                    // No primary case, and the stand-in has no GetLoadCaseCount: the case may be typed.
+                    Assert.StartsWith("Load cases could not be auto-detected", Assert.Single(Ui.Dialogs(Button("btnRefreshCases").PerformClick)));
+                    Assert.Equal(TextEditStyles.Standard, cases.Properties.TextEditStyle);
+
                     staad.PrimaryLoadCases[5] = "WIND";
                     staad.PrimaryLoadCases[1] = "DEAD";
                     staad.PrimaryLoadCases[2] = "LIVE";
                     staad.SelectedNodes.AddRange(new[] { 7, 3 });
                     staad.SupportReactions[(3, 1)] = new[] { 1.5, 120.0, -2.0, 0.25, 0.0, -0.75 };
-                    Ui.SetField(form, "_os", staad);
-                    Ui.SetField(form, "_osGeometry", staad.Geometry);
-                    Ui.SetField(form, "_osOutput", staad.Output);
 
                     Button("btnRefreshCases").PerformClick();
-                    var cases = Ui.Field<ComboBoxEdit>(form, "cboLoadCase");
                     Assert.Equal(new object[] { 1, 2, 5 }, cases.Properties.Items.Cast<object>());
                     Assert.Equal("1", cases.Text);
 
@@ -86,8 +91,29 @@ namespace valroria.Tests
                     Assert.Equal(7, rows[1]["Node"]);
                     Assert.True(double.IsNaN((double)rows[1]["Ry (kN)"]));
                     Assert.Equal("Status: Extracted reactions for 2 node(s) @ LC 1.", Ui.Field<LabelControl>(form, "lblStatus").Text);
+
+                    // A host that fills only the array it is handed, yet counts every selected node:
+                    // the Selection route then gives them all.
+                    Ui.SetField(form, "_os", new SelectionHost());
+                    Ui.SetField(form, "_osGeometry", new FixedArrayGeometry());
+                    Assert.Equal(new[] { "Selected support node(s): 3, 7" }, Ui.Dialogs(Button("btnGetSelection").PerformClick));
                 }
             });
+        }
+
+        public class FixedArrayGeometry
+        {
+            public void GetSelectedNodes(ref int[] nodes, ref int count) { nodes[0] = 7; count = 2; }
+        }
+
+        public class SelectionHost
+        {
+            public NodeSelection Selection { get; } = new NodeSelection();
+        }
+
+        public class NodeSelection
+        {
+            public void GetSelectedNodes(ref object nodes, ref int count) { nodes = new[] { 7, 3 }; count = 2; }
         }
     }
 }
