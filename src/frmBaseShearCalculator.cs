@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ETABSv1;
@@ -144,12 +145,16 @@ namespace valroria
 
             // Extract numeric values from input fields
             double I, R, Na, Nv, Cv, Ca, Hn, Wt;
-            // TryParse without a culture uses the current culture, so the decimal separator the
-            // user types must match the system locale.
-            if (!double.TryParse(txtI.Text, out I) || !double.TryParse(txtR.Text, out R) ||
-                !double.TryParse(txtNa.Text, out Na) || !double.TryParse(txtNv.Text, out Nv) ||
-                !double.TryParse(txtCv.Text, out Cv) || !double.TryParse(txtCa.Text, out Ca) ||
-                !double.TryParse(txtHn.Text, out Hn) || !double.TryParse(txtWt.Text, out Wt))
+            // The invariant culture reads the dot of the defaults as the decimal point on every
+            // system locale.
+            if (!double.TryParse(txtI.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out I) ||
+                !double.TryParse(txtR.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out R) ||
+                !double.TryParse(txtNa.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Na) ||
+                !double.TryParse(txtNv.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Nv) ||
+                !double.TryParse(txtCv.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Cv) ||
+                !double.TryParse(txtCa.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Ca) ||
+                !double.TryParse(txtHn.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Hn) ||
+                !double.TryParse(txtWt.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Wt))
             {
                 return; // Exit while any field is not a number
             }

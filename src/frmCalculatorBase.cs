@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -56,7 +57,7 @@ namespace valroria
             Recalculate();
         }
 
-        protected static double Read(TextEdit edit) => double.Parse(edit.Text);
+        protected static double Read(TextEdit edit) => double.Parse(edit.Text, NumberStyles.Float, CultureInfo.InvariantCulture);
 
         private void AddRow(string label, Control editor)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -45,7 +46,7 @@ namespace valroria
 
         private void UpdateResult()
         {
-            if (!double.TryParse(txtVolume.Text, out double volume))
+            if (!double.TryParse(txtVolume.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double volume))
             {
                 lblResult.Text = "Invalid concrete volume.";
                 return;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace valroria
@@ -37,8 +38,8 @@ namespace valroria
             {
                 double span, fy;
 
-                bool isSpanValid = double.TryParse(txtSpan.Text, out span);
-                bool isFyValid = double.TryParse(txtFy.Text, out fy);
+                bool isSpanValid = double.TryParse(txtSpan.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out span);
+                bool isFyValid = double.TryParse(txtFy.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out fy);
 
                 if (isSpanValid && isFyValid && cmbSupportCondition.SelectedItem != null)
                 {

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -62,10 +63,11 @@ namespace valroria
         private void UpdateResult()
         {
             // One unparsable field stops the whole update, so the size labels and result keep
-            // their last values. Parsing follows the current culture's decimal separator.
-            if (!double.TryParse(txtWidthSlab.Text, out double b) ||
-                !double.TryParse(txtHeightSlab.Text, out double t) ||
-                !double.TryParse(txtLengthSlab.Text, out double L))
+            // their last values. The decimal separator is a dot, as in the defaults, whatever the
+            // system locale.
+            if (!double.TryParse(txtWidthSlab.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double b) ||
+                !double.TryParse(txtHeightSlab.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double t) ||
+                !double.TryParse(txtLengthSlab.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out double L))
             {
                 lblResultSlab.Text = "Invalid input dimensions.";
                 return;

@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CrackWidthCalculator;
 using DevExpress.XtraCharts;
@@ -191,6 +193,30 @@ namespace valroria.Tests
                     Assert.False(print.Size.IsEmpty, "the Print button is drawn");
                     Assert.Single(Ui.Dialogs(print.PerformClick));
                 }
+            });
+        }
+
+        [Fact]
+        public void DecimalDefaultsReadAlikeUnderACommaLocale()
+        {
+            Ui.Run(() =>
+            {
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    using (var shear = Open(new frmBaseShearCalculator()))
+                        Assert.Contains("Vt = min(max(V, max(Vmin1, Vmin2)), Vmax) = 3882,35 kN", Ui.Field<Label>(shear, "lblResult").Text);
+                    using (var depth = Open(new frmMinimumBeamDepth()))
+                        Assert.Equal("468,75 mm", Ui.Field<LabelControl>(depth, "lblResultDepth").Text);
+                    using (var slab = Open(new frmSlabEstimate()))
+                        Assert.Equal("b = 0,30 m", Ui.Field<LabelControl>(slab, "lblWidthSlab").Text);
+                    using (var proportion = Open(new frmConcreteProportion()))
+                        Assert.Contains("= 9*(1,000) =", Ui.Field<LabelControl>(proportion, "lblResult").Text);
+                    using (var wall = Open(new frmWallLoadsCalculator()))
+                        Assert.Contains("= 20 × 0,2 × 3 = 12 kN/m", Ui.Field<MemoEdit>(wall, "memoResults").Text);
+                }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
             });
         }
 
