@@ -39,6 +39,7 @@ namespace valroria
         /// </summary>
         private float _zoomFactor = 1f;
         private PointF _panOffset = new PointF(0, 0);
+        private PointF _fitOrigin; // the sketch's origin before the pan, from the last paint
         private Point _lastMousePos;
         private bool _isPanning = false;
         private System.ComponentModel.IContainer components = null;
@@ -263,9 +264,9 @@ namespace valroria
             float top = e.MarginBounds.Top;
             float width = e.MarginBounds.Width;
 
-            Font titleFont = new Font("Segoe UI", 12, FontStyle.Bold);
-            Font headerFont = new Font("Segoe UI", 10, FontStyle.Bold);
-            Font cellFont = new Font("Segoe UI", 9, FontStyle.Regular);
+            using Font titleFont = new Font("Segoe UI", 12, FontStyle.Bold);
+            using Font headerFont = new Font("Segoe UI", 10, FontStyle.Bold);
+            using Font cellFont = new Font("Segoe UI", 9, FontStyle.Regular);
 
             // Title
             string title = "Lot Report";
@@ -587,6 +588,7 @@ namespace valroria
             // Centring uses fitScale, not the zoomed scale. Zoom therefore grows the drawing from
             // this origin, and pan shifts it.
             float offsetY = margin + (_drawingPanel.Height - 2 * margin - height * fitScale) / 2 + _panOffset.Y;
+            _fitOrigin = new PointF(offsetX - _panOffset.X, offsetY - _panOffset.Y);
 
             // Convert points
             PointF[] pts = new PointF[_points.Count];
@@ -687,10 +689,10 @@ namespace valroria
             _zoomFactor = Math.Max(0.1f, Math.Min(_zoomFactor, 50f));
 
             float scaleFactor = _zoomFactor / zoomOld;
-            // Scales the pan offset about the cursor by the zoom ratio. For example, pan (0, 0),
-            // cursor (100, 50) and zoom going from 1 to 1.1 give pan (−10, −5).
-            _panOffset.X = e.X - (e.X - _panOffset.X) * scaleFactor;
-            _panOffset.Y = e.Y - (e.Y - _panOffset.Y) * scaleFactor;
+            // Scales the pan offset about the cursor by the zoom ratio. For example, origin
+            // (20, 20), pan (0, 0), cursor (100, 50) and zoom going from 1 to 1.1 give pan (−8, −3).
+            _panOffset.X = e.X - _fitOrigin.X - (e.X - _fitOrigin.X - _panOffset.X) * scaleFactor;
+            _panOffset.Y = e.Y - _fitOrigin.Y - (e.Y - _fitOrigin.Y - _panOffset.Y) * scaleFactor;
 
             _drawingPanel.Invalidate();
         }

@@ -214,8 +214,8 @@ namespace valroria
                 int lines = (int)Math.Ceiling(size.Height);
                 txtVersionHistory.Height = lines;
                 // The form's Height includes the title bar and borders, so 50 px is added on top
-                // of the text height.
-                this.Height = txtVersionHistory.Height + 50;
+                // of the text height, up to the screen's working height; the text box scrolls.
+                this.Height = Math.Min(txtVersionHistory.Height + 50, Screen.FromControl(this).WorkingArea.Height);
             }
         }
 
