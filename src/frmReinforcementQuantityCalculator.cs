@@ -217,7 +217,7 @@ namespace valroria
         /// </summary>
         private void UpdateDesign()
         {
-            // 1) Build ColumnSection from inputs
+            // Build ColumnSection from inputs
             ColumnSection sec;
             double Pu, Mux, Muy;
             try
@@ -235,7 +235,7 @@ namespace valroria
                     BarsX = (int)spinBarsX.Value,
                     BarsY = (int)spinBarsY.Value
                 };
-                // 4) Read load
+                // Read load
                 Pu = Convert.ToDouble(txtPu.Text);
                 Mux = Convert.ToDouble(txtMux.Text);
                 Muy = Convert.ToDouble(txtMuy.Text);
@@ -248,11 +248,11 @@ namespace valroria
                 return;
             }
 
-            // 2) Compute interaction points for both axes
+            // Compute interaction points for both axes
             var ptsX = designer.ComputeInteractionDiagram(ColumnDesigner.Axis.X);
             var ptsY = designer.ComputeInteractionDiagram(ColumnDesigner.Axis.Y);
 
-            // 3) Update chart: X‑axis series
+            // Update chart: X‑axis series
             chart.Series.Clear();
             Series sX = new Series("φMn vs φPn (Mx)", ViewType.Line);
             foreach (var (axialX, momentX) in ptsX)
@@ -265,10 +265,10 @@ namespace valroria
                 sY.Points.Add(new SeriesPoint(axialY, new double[] { momentY }));
             chart.Series.Add(sY);
 
-            // 5) Perform biaxial check via Bresler
+            // Perform biaxial check via Bresler
             double ratio = designer.BiaxialInteractionCheck(Pu, Mux, Muy, alpha: 1.5);
 
-            // 6) Build summary text
+            // Build summary text
             var sb = new StringBuilder();
             sb.AppendLine("Column Section and Material Properties:");
             // The values come from the parsed section, so the summary shows what was actually used
