@@ -14,7 +14,7 @@ namespace valroria
     /// </summary>
     public abstract class frmCalculatorBase : XtraForm
     {
-        private const int Left0 = 30, InputLeft = 270, Spacing = 35;
+        private const int LabelLeft = 30, InputLeft = 270, Spacing = 35;
         private readonly Font regularFont = new Font("Segoe UI", 9F);
         private readonly MemoEdit memoResults;
         private int top = 30;
@@ -51,7 +51,7 @@ namespace valroria
         /// <summary>Places the results under the inputs and shows the first results.</summary>
         protected void ShowResults()
         {
-            memoResults.Location = new Point(Left0, top + 10);
+            memoResults.Location = new Point(LabelLeft, top + 10);
             Controls.Add(memoResults);
             ClientSize = new Size(660, memoResults.Bottom + 20);
             Recalculate();
@@ -61,7 +61,7 @@ namespace valroria
 
         private void AddRow(string label, Control editor)
         {
-            Controls.Add(new LabelControl { Text = label, Location = new Point(Left0, top), Font = regularFont });
+            Controls.Add(new LabelControl { Text = label, Location = new Point(LabelLeft, top), Font = regularFont });
             Controls.Add(editor);
             top += Spacing;
         }
